@@ -119,7 +119,7 @@ namespace MELDADEX.APP.Common
     public void Load(string[] tokens)
     {
       // Resetting first means rules missing from tokens end up without access.
-      Root.ResetAccess();
+      Root.Reset();
 
       if (tokens == null)
         return;
@@ -149,11 +149,11 @@ namespace MELDADEX.APP.Common
         if (mode.ToLower().Equals(ViewOnlyFlag))
           viewOnly = true;
 
-        o.SetAccess(null, true, false, viewOnly);
+        o.SetValue(null, true, false, viewOnly);
       }
 
       // Called once, after every token has been applied.
-      Root.StopAccess(null);
+      Root.RefreshTree(null);
     }
 
     /// <summary>
@@ -163,7 +163,7 @@ namespace MELDADEX.APP.Common
     public string[] Extract()
     {
       var tokens = new List<string>();
-      Root.Compile(tokens);
+      Root.Collect(tokens);
       return tokens.ToArray();
     }
 
@@ -180,7 +180,7 @@ namespace MELDADEX.APP.Common
         return null;
 
       // An unknown token returns null and changes nothing.
-      return o.Toggle(this);
+      return o.Load(this);
     }
 
     #endregion

@@ -55,8 +55,8 @@ namespace MELDADEX.APP.Common
       _changes.Add(r);
       // _flag is set at most once, and only by view-only changes from a different Origin. It is a
       // plain prefix test, so "1.2" also matches "1.20".
-      if (viewOnlyChange && !_flag && r.Origin != null && _origin.Origin != null && r.Origin != _origin.Origin)
-        _flag = r.Origin.ID.StartsWith(_origin.Origin.ID);
+      if (viewOnlyChange && !_flag && r.ParentRule != null && _origin.ParentRule != null && r.ParentRule != _origin.ParentRule)
+        _flag = r.ParentRule.ID.StartsWith(_origin.ParentRule.ID);
     }
 
     /// <summary>
@@ -64,19 +64,19 @@ namespace MELDADEX.APP.Common
     /// </summary>
     internal void Stop()
     {
-      var o = _origin.Origin;
+      var o = _origin.ParentRule;
       if (o != null)
       {
         // When flagged, the origin's Origin is stopped and its own Origin is updated. Otherwise
         // only the origin's Origin is updated.
         if (_flag)
         {
-          o.StopAccess(this);
-          if (o.Origin != null)
-            o.Origin.UpdateAccess(this);
+          o.RefreshTree(this);
+          if (o.ParentRule != null)
+            o.ParentRule.Refresh(this);
         }
         else
-          o.UpdateAccess(this);
+          o.Refresh(this);
       }
 
       // Integer percentage, for example 4 of 10 rules gives 40, which is over 30. Then the list is

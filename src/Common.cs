@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using MELDADEX.APP.Core.Shared;
-using MELDADEX.APP.Core.Shared.Interfaces;
 using System.Resources;
 using System.Net;
 using MELDADEX.APP.Core.Shared.Models;
-using MELDADEX.APP.Resources.Strings;
 
 namespace MELDADEX.APP.Common {
     #region Enums
@@ -73,6 +71,19 @@ namespace MELDADEX.APP.Common {
         Custom = 2,
     }
     #endregion Enums
+
+    /// <summary>
+    /// There is one delegate per arity, from none to seven arguments. Each is its own type, so
+    /// handlers of different arity do not convert.
+    /// </summary>
+    public delegate void GenericEventHandler();
+    public delegate void GenericEventHandler<T>(T t);
+    public delegate void GenericEventHandler<T, U>(T t, U u);
+    public delegate void GenericEventHandler<T, U, V>(T t, U u, V v);
+    public delegate void GenericEventHandler<T, U, V, W>(T t, U u, V v, W w);
+    public delegate void GenericEventHandler<T, U, V, W, X>(T t, U u, V v, W w, X x);
+    public delegate void GenericEventHandler<T, U, V, W, X, Y>(T t, U u, V v, W w, X x, Y y);
+    public delegate void GenericEventHandler<T, U, V, W, X, Y, Z>(T t, U u, V v, W w, X x, Y y, Z z);
 
     #region Interfaces
     public interface IRecord

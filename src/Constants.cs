@@ -1,4 +1,3 @@
-using MELDADEX.APP.Resources.Strings;
 
 namespace MELDADEX.APP.Common
 {

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Globalization;
 using MELDADEX.Framework.Structural;
-using MELDADEX.APP.UI.Forms;
 using RR.ProdLicense.Rules;
 using AppSettings = MELDADEX.APP.Core.Shared.AppSettings;
 using System.Reflection;

@@ -1464,7 +1464,7 @@ namespace MELDADEX.APP.Common
                     ret.Add(new rrAccessRule(AR_REPORT_ACC_BAL, AppResource.AR_REPORT_ACC_BAL));
                     ret.Add(new rrAccessRule(AR_ACC_AGING, AppResource.AR_ACC_AGING));
                     ret.Add(new rrAccessRule(AR_ACC_STATEMENT, AppResource.AR_ACC_STATEMENT));
-                    ret.Add(new rrAccessRule(AR_PAYMENT_ON_ACC, AppResource.AR_ACC_STATEMENT));
+                    ret.Add(new rrAccessRule(AR_PAYMENT_ON_ACC, AppResource.AR_PAYMENT_ON_ACC));
 
                     return ret.ToArray();
                 }

@@ -262,6 +262,20 @@ namespace MELDADEX.APP.Common
             }
         }
 
+        /// <summary>
+        /// Remove a value from the cache
+        /// </summary>
+        /// <param name="key">String key</param>
+        public void Remove(string key)
+        {
+            ValidateKey(key);
+
+            lock (this.lockobj)
+            {
+                _pool.Remove(key);
+            }
+        }
+
 
         /// <summary>
         /// This is a simple validation for key, Null check and

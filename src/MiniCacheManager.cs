@@ -1,5 +1,4 @@
 using System;
-using MELDADEX.APP.Shared.Service.Caching;
 
 namespace MELDADEX.APP.Common
 {

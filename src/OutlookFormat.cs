@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using MELDADEX.Framework.Resources;
 
 namespace MELDADEX.APP.Common
 {

@@ -1,4 +1,4 @@
-namespace MELDADEX.APP.Common {
+namespace MELDADEX.APP.Common.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

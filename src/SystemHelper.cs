@@ -23,7 +23,7 @@ namespace MELDADEX.APP.Common
 
     public static List<datCountryPhone> GetCountryList()
     {
-      string[] CountryInfo = MELDADEX.APP.Resources.ResCountryCode.DynamicDialingRules.Split(new string[] { "Key Name:" }, StringSplitOptions.RemoveEmptyEntries);
+      string[] CountryInfo = Properties.Resources.telephonyList.Split(new string[] { "Key Name:" }, StringSplitOptions.RemoveEmptyEntries);
       string[] TopCountryName = CountryInfo[0].Split(new string[] { "Value" }, StringSplitOptions.RemoveEmptyEntries);
       string name = string.Empty, code = string.Empty;
       int i = 0;

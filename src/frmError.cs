@@ -148,7 +148,7 @@ namespace MELDADEX.APP.Common {
       // 
       // pictureBox2
       // 
-      this.pictureBox2.Image = Properties.Resources.ErrorImage;
+      this.pictureBox2.Image = Properties.Resources.ErrorMessage_1_32;
       this.pictureBox2.Location = new System.Drawing.Point(10, 6);
       this.pictureBox2.Name = "pictureBox2";
       this.pictureBox2.Size = new System.Drawing.Size(40, 38);

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using MELDADEX.Framework.Database;
 
 namespace MELDADEX.APP.Common
 {

@@ -1,5 +1,4 @@
 using System;
-using MELDADEX.Framework.Database;
 
 namespace MELDADEX.APP.Common
 {

@@ -1,6 +1,4 @@
 using MELDADEX.APP.Core.Shared;
-using MELDADEX.APP.Core.Shared.Interfaces;
-using MELDADEX.APP.Resources.Strings;
 using System.Linq.Expressions;
 
 namespace MELDADEX.APP.Common

@@ -193,10 +193,10 @@ namespace MELDADEX.APP.Common
                     foreach (var child in ChildRules.Values) child.SetValue(change, Value.Value, false);
                 }
 
-                if (change != null) change._Set(this, false);
+                if (change != null) change.Add(this, false);
             }
 
-            change._OS();
+            change.Stop();
 
             return change;
         }
@@ -208,7 +208,7 @@ namespace MELDADEX.APP.Common
             // nodes are always overwritten.
             if (Value == val) return;
 
-            if (change != null) change._Set(this, log);
+            if (change != null) change.Add(this, log);
 
             Value = val;
 
@@ -236,7 +236,7 @@ namespace MELDADEX.APP.Common
         {
             if (Value == val) return;
 
-            if (change != null) change._Set(this, log);
+            if (change != null) change.Add(this, log);
 
             Value = val;
             ViewOnly = viewOnly;
@@ -357,7 +357,7 @@ namespace MELDADEX.APP.Common
             var changed = st1 != st2;
             if (changed)
             {
-                if (change != null) change._Set(this, false);
+                if (change != null) change.Add(this, false);
 
                 Value = st1;
 
@@ -380,7 +380,7 @@ namespace MELDADEX.APP.Common
             var st2 = Value;
             if (st1 == st2) return;
 
-            if (change != null) change._Set(this, false);
+            if (change != null) change.Add(this, false);
 
 
             Value = st1;

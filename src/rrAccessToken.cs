@@ -29,7 +29,7 @@ namespace MELDADEX.APP.Common
         {
             if (!string.IsNullOrEmpty(_Error)) throw new PermissionException(_Error);
             
-            throw new PermissionException(Resources.ResAppText.ErrorAccessRequired(_Name));
+            throw new PermissionException(ResAppText.ErrorAccessRequired(_Name));
         }
 
     }

@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using MELDADEX.APP.Core.Shared.Models;
-using MELDADEX.APP.Core.Shared.Interfaces;
 
 namespace MELDADEX.APP.Common.Helper
 {
