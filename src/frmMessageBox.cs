@@ -82,14 +82,25 @@ namespace MELDADEX.APP.Common {
 
       switch (type) {
       case MessageBoxButtons.RetryCancel:
+        AddButton("Cancel",DialogResult.Cancel);
+        AddButton("Retry",DialogResult.Retry);
         break;
       case MessageBoxButtons.OK:
+        AddButton("OK",DialogResult.OK);
         break;
       case MessageBoxButtons.OKCancel:
+        AddButton("Cancel",DialogResult.Cancel);
+        AddButton("OK",DialogResult.OK);
         break;
       case MessageBoxButtons.AbortRetryIgnore:
+        AddButton("Ignore",DialogResult.Ignore);
+        AddButton("Retry",DialogResult.Retry);
+        AddButton("Abort",DialogResult.Abort);
         break;
       case MessageBoxButtons.YesNoCancel:
+        AddButton("Cancel",DialogResult.Cancel);
+        AddNoButton();
+        AddYesButton();
         break;
       case MessageBoxButtons.YesNo:
         // The panel flows right to left, so the first button added sits rightmost. No is added
@@ -106,18 +117,17 @@ namespace MELDADEX.APP.Common {
     }
 
     private void AddYesButton() {
-      Button cmdOK = new Button();
-      cmdOK.Text = "Yes";
-      cmdOK.Tag=DialogResult.Yes;
-      cmdOK.Location = new System.Drawing.Point(20,20);
-      cmdOK.Click+=new System.EventHandler(cmdButton_Click);
-      this.flowLayoutPanelButtons.Controls.Add(cmdOK);
+      AddButton("Yes",DialogResult.Yes);
     }
 
     private void AddNoButton() {
+      AddButton("No",DialogResult.No);
+    }
+
+    private void AddButton(string text,DialogResult result) {
       Button cmdOK = new Button();
-      cmdOK.Text = "No";
-      cmdOK.Tag=DialogResult.No;
+      cmdOK.Text = text;
+      cmdOK.Tag=result;
       cmdOK.Location = new System.Drawing.Point(20,20);
       cmdOK.Click+=new System.EventHandler(cmdButton_Click);
       this.flowLayoutPanelButtons.Controls.Add(cmdOK);
