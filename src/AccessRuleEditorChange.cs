@@ -53,7 +53,7 @@ namespace MELDADEX.APP.Common
       if (r == null)
         return;
       _changes.Add(r);
-      // _flag is set at most once, and only by view-only changes from a different Origin. It is a
+      // _flag is set at most once, and only by view-only changes from a different ParentRule. It is a
       // plain prefix test, so "1.2" also matches "1.20".
       if (viewOnlyChange && !_flag && r.ParentRule != null && _origin.ParentRule != null && r.ParentRule != _origin.ParentRule)
         _flag = r.ParentRule.ID.StartsWith(_origin.ParentRule.ID);
@@ -67,8 +67,8 @@ namespace MELDADEX.APP.Common
       var o = _origin.ParentRule;
       if (o != null)
       {
-        // When flagged, the origin's Origin is stopped and its own Origin is updated. Otherwise
-        // only the origin's Origin is updated.
+        // When flagged, the origin's ParentRule is refreshed as a tree and its own ParentRule is
+        // refreshed. Otherwise only the origin's ParentRule is refreshed.
         if (_flag)
         {
           o.RefreshTree(this);
