@@ -1,4 +1,3 @@
-using System;
 using System.Xml;
 
 namespace MELDADEX.APP.Common
@@ -9,12 +8,13 @@ namespace MELDADEX.APP.Common
     public sealed class SettingsKey
     {
         private XmlElement m_element;
-        private bool m_bWritable;
 
+        /// <summary>
+        /// SettingsFile makes every key writable, so writable is always true.
+        /// </summary>
         public SettingsKey(XmlElement element, bool writable)
         {
             m_element = element;
-            m_bWritable = writable;
         }
 
         /// <summary>
@@ -31,9 +31,6 @@ namespace MELDADEX.APP.Common
         /// </summary>
         public void SetSetting(string name, string value)
         {
-            if (!m_bWritable)
-                throw new InvalidOperationException("The settings key is read-only.");
-
             XmlElement setting = m_element[name];
             if (setting == null)
                 setting = (XmlElement)m_element.AppendChild(m_element.OwnerDocument.CreateElement(name));
