@@ -112,12 +112,13 @@ namespace MELDADEX.APP.Common
         }
 
         /// <summary>
-        /// Sets this subtree to off and drops saved selections, so the next Load from off toggles
-        /// instead of restoring.
+        /// Sets this subtree to off, not view only, and drops saved selections, so the next Load
+        /// from off toggles instead of restoring.
         /// </summary>
         internal void Reset()
         {
             Value = false;            
+            ViewOnly = false;
 
             _Return = null;
 
@@ -261,8 +262,8 @@ namespace MELDADEX.APP.Common
         #region Helper Methods
 
         /// <summary>
-        /// Descends only into the first child, in sorted order, whose ID is a prefix of id, and
-        /// stops if that branch has no match. Child IDs must therefore nest by prefix.
+        /// Descends only into the first child, in sorted order, whose ID equals id or is followed
+        /// in id by a '.', and stops if that branch has no match.
         /// </summary>
         private rrAccessRuleEdit _Find(string id)
         {
@@ -280,7 +281,7 @@ namespace MELDADEX.APP.Common
             {
                 foreach (var child in ChildRules.Values)
                 {
-                    if (id.StartsWith(child.ID))
+                    if (id == child.ID || id.StartsWith(child.ID + "."))
                     {
                         var item = child._Find(id);
                         if (item != null) return item;
@@ -295,15 +296,15 @@ namespace MELDADEX.APP.Common
 
         /// <summary>
         /// Appends entries of the form ID or ID:v (view only); the on-hand quantity privilege gets
-        /// ID:1 or ID:0, with :v before the digit when view only. A node with either flag unset is
-        /// skipped and its children are searched instead. The children of a recorded node are not
-        /// visited.
+        /// ID:1 or ID:0, with :v before the digit when view only. A node with either flag unset, or
+        /// fully on while a rule under it is view only, is skipped and its children are searched
+        /// instead. The children of a recorded node are not visited.
         /// </summary>
         internal void Collect(List<string> list)
         {
             if (list == null) return;
 
-            if (!Value.HasValue || !ViewOnly.HasValue)
+            if (!Value.HasValue || !ViewOnly.HasValue || (Value.Value && !ViewOnly.Value && _HasViewOnly()))
             {
                 if (ChildRules != null)
                 {
@@ -340,6 +341,21 @@ namespace MELDADEX.APP.Common
             {
                 list.Add(ID + (ViewOnly.Value ? ":" + V : ""));
             }
+        }
+
+        /// <summary>
+        /// True when a rule anywhere under this node is view only.
+        /// </summary>
+        private bool _HasViewOnly()
+        {
+            if (ChildRules == null) return false;
+
+            foreach (var child in ChildRules.Values)
+            {
+                if (child.ViewOnly == true || child._HasViewOnly()) return true;
+            }
+
+            return false;
         }
 
         /// <summary>

@@ -105,6 +105,33 @@ namespace MELDADEX.APP.Common.Tests
             editor.Toggle(Merchandising);
             Assert.Null(editor[Merchandising].Value);
             Assert.Equal(new[] { Item, ItemMessages + ":v", OnHand + ":0" }, editor.Extract());
+
+            var items = ManagerRights.ItemsPrivileges.KEY;
+            var customer = ManagerRights.Customer.KEY;
+            editor = CreateEditor();
+            editor.Load(new[] { Item, customer, items });
+            for (int i = 0; i < 3; i++) editor.Toggle(AccessTokenHelper.Admin);
+            Assert.True(editor[OnHand].Value);
+            Assert.Equal(new[] { Item, customer, items }, editor.Extract());
+        }
+
+        [Fact]
+        public void ViewOnlyIsNeitherKeptFromLastRoleNorWidened()
+        {
+            var editor = CreateEditor();
+            editor.Load(new[] { Item, ItemMessages + ":v" });
+            editor.Load(new[] { Item });
+            Assert.Equal(new[] { Item, OnHand + ":0" }, editor.Extract());
+
+            var customer = editor[ManagerRights.Customer.KEY].Children.Select(c => c.ID + ":v").ToArray();
+            editor = CreateEditor();
+            editor.Load(customer);
+            var saved = editor.Extract();
+            Assert.Equal(customer.Concat(new[] { OnHand + ":0" }), saved);
+
+            editor = CreateEditor();
+            editor.Load(saved);
+            Assert.All(editor[ManagerRights.Customer.KEY].Children, c => Assert.True(c.ViewOnly));
         }
 
         [Fact]
