@@ -117,12 +117,12 @@ namespace MELDADEX.APP.Common
 
 		public static string ValueNotRequired(object val)
 		{
-			return Text("VAL_ENTRY_REQ", val);
+			return Text("VAL_ENTRY_NOTREQ", val);
 		}
 
 		public static string ValueNotRequired(object val, object val2)
 		{
-			return Text("VAL_ENTRY_REQ1", val, val2);
+			return Text("VAL_ENTRY_NOTREQ1", val, val2);
 		}
 
 		public static string ValueInvalid()

@@ -11,6 +11,8 @@ namespace MELDADEX.APP.Common.Tests
         public void MessageHelperFillsItsArguments()
         {
             Assert.Equal("Code is required for Item.", ResAppText.ValueRequired("Code", "Item"));
+            Assert.Equal("Code is not required.", ResAppText.ValueNotRequired("Code"));
+            Assert.Equal("Code is not required for Item.", ResAppText.ValueNotRequired("Code", "Item"));
             Assert.Equal("You need the access right Items.", ResAppText.ErrorAccessRequired("Items"));
         }
 
