@@ -190,7 +190,7 @@ namespace MELDADEX.APP.Common
 					if (ending <= 1m) break;
 					ending /= 10m;
 				}
-				a /= t;
+				a = (a - ru.EndPriceWith) / t;
 				switch (this._mu)
 				{
 					case rrPriceRoundingMethod.Up:

@@ -114,18 +114,28 @@ namespace MELDADEX.APP.Common.Tests
 
             Assert.Equal(0.57m, rounding.Calculate(0.567m));
             Assert.Equal(2.35m, rounding.Calculate(2.31m));
+            Assert.Equal(12.99m, rounding.Calculate(12.34m));
+            Assert.Equal(12.99m, rounding.Calculate(12.99m));
             rounding.Method = rrPriceRoundingMethod.Down;
             Assert.Equal(2.30m, rounding.Calculate(2.34m));
+            Assert.Equal(11.99m, rounding.Calculate(12.34m));
             rounding.Method = rrPriceRoundingMethod.Nearest;
             Assert.Equal(2.35m, rounding.Calculate(2.33m));
-            Assert.Equal(12.99m, rounding.Calculate(12.34m));
+            Assert.Equal(11.99m, rounding.Calculate(12.34m));
+            Assert.Equal(12.99m, rounding.Calculate(12.70m));
             Assert.Equal(123.46m, rounding.Calculate(123.456m));
 
             var back = new rrPriceRounding(2, rounding.Encode());
             Assert.True(back.Enabled);
             Assert.Equal(1m, back.RangeFrom);
-            Assert.Equal(12.99m, back.Calculate(12.34m));
+            Assert.Equal(11.99m, back.Calculate(12.34m));
             Assert.Null(new rrPriceRounding(2).Encode());
+
+            back[2].RangeTo = 1000m;
+            back[2].DoEndPrice = true;
+            back[2].EndPriceWith = 9m;
+            back.Method = rrPriceRoundingMethod.Down;
+            Assert.Equal(119m, back.Calculate(123.45m));
         }
 
         [Fact]
