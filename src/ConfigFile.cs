@@ -65,7 +65,7 @@ namespace MELDADEX.APP.Common
       if (opened && modified)
       {
         string dir = Path.GetDirectoryName(path);
-        if (!Directory.Exists(dir))
+        if (!String.IsNullOrEmpty(dir) && !Directory.Exists(dir))
           Directory.CreateDirectory(dir);
         document.Save(path);
         AddPermissions(path);

@@ -87,7 +87,10 @@ namespace MELDADEX.APP.Common
         {
             ValidateKey(key);
 
-            return _pool.ContainsKey(key);
+            lock (this.lockobj)
+            {
+                return _pool.ContainsKey(key);
+            }
         }
 
         #endregion

@@ -31,18 +31,22 @@ namespace MELDADEX.APP.Common
                 using (MemoryStream m = new MemoryStream(obj))
                 {
                     AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(LoadAssembly);
+                    try
+                    {
+                        BinaryFormatter f = new BinaryFormatter();
 
-                    BinaryFormatter f = new BinaryFormatter();
+                        // Special binder for add-ins from other applications
+                        if (POSAddIn)
+                            f.Binder = new AddInDeserializationBinder();
 
-                    // Special binder for add-ins from other applications
-                    if (POSAddIn)
-                        f.Binder = new AddInDeserializationBinder();
+                        object o = f.Deserialize(m);
 
-                    object o = f.Deserialize(m);
-
-                    AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(LoadAssembly);
-
-                    return o;
+                        return o;
+                    }
+                    finally
+                    {
+                        AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(LoadAssembly);
+                    }
                 }
             else return null;
         }
@@ -67,21 +71,26 @@ namespace MELDADEX.APP.Common
                 using (MemoryStream ms = new MemoryStream())
                 {
                     AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(LoadAssembly);
-                    BinaryFormatter f = new BinaryFormatter();
+                    try
+                    {
+                        BinaryFormatter f = new BinaryFormatter();
 
-                    // Special binder for add-ins from other applications
-                    if (POSAddIn)
-                        f.Binder = new AddInDeserializationBinder();
+                        // Special binder for add-ins from other applications
+                        if (POSAddIn)
+                            f.Binder = new AddInDeserializationBinder();
 
-                    f.Serialize(ms, obj);
+                        f.Serialize(ms, obj);
 
-                    ms.Position = 0;
+                        ms.Position = 0;
 
-                    object b = f.Deserialize(ms);
+                        object b = f.Deserialize(ms);
 
-                    AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(LoadAssembly);
-
-                    return b;
+                        return b;
+                    }
+                    finally
+                    {
+                        AppDomain.CurrentDomain.AssemblyResolve -= new ResolveEventHandler(LoadAssembly);
+                    }
                 }
             else return null;
         }
@@ -139,11 +148,9 @@ namespace MELDADEX.APP.Common
         // Shortcut for decoding buffer to image
         public static Image DecodeImage(byte[] obj)
         {
+            // The image reads from its stream for as long as it lives, so the stream is left open.
             if (obj != null)
-                using (MemoryStream ms = new MemoryStream(obj))
-                {
-                    return Image.FromStream(ms);
-                }
+                return Image.FromStream(new MemoryStream(obj));
             else return null;
         }
 

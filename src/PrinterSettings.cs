@@ -306,6 +306,7 @@ namespace MELDADEX.APP.Common
             this.EMail = string.Empty;
             this.Authentication = SmtpAuthenticationMethod.Custom;
             this.Credential = null;
+            this.RequireSecureConnection = false;
 
             if (!string.IsNullOrEmpty(text))
             {
@@ -316,6 +317,7 @@ namespace MELDADEX.APP.Common
                     this.Port = Xml.Port;
                     this.EMail = Xml.EMail;
                     this.Authentication = Xml.Authentication;
+                    this.RequireSecureConnection = Xml.RequireSecureConnection;
                     // Credentials are read only for Custom; any other method leaves Credential
                     // null.
                     if (this.Authentication == SmtpAuthenticationMethod.Custom)
@@ -328,7 +330,8 @@ namespace MELDADEX.APP.Common
                             string decrypted = Cryptographer.Decrypt(Xml.Credential, this.CryptKey);
                             if (!string.IsNullOrEmpty(decrypted))
                             {
-                                // The plain text is "user;password;domain", so no part may contain
+                                // The plain text is "user;password;domain". User and domain hold no
+                                // ';', so the password is everything between the first and last
                                 // ';'. Missing trailing parts stay empty.
                                 string[] parts = decrypted.Split(new char[] { ';' });
                                 if (parts != null)
@@ -336,9 +339,9 @@ namespace MELDADEX.APP.Common
                                     if (parts.Length != 0)
                                         this.Credential.UserName = parts[0];
                                     if (parts.Length > 1)
-                                        this.Credential.Password = parts[1];
+                                        this.Credential.Password = string.Join(";", parts, 1, Math.Max(1, parts.Length - 2));
                                     if (parts.Length > 2)
-                                        this.Credential.Domain = parts[2]; 
+                                        this.Credential.Domain = parts[parts.Length - 1]; 
                                 }
                             }
                         }
@@ -355,6 +358,7 @@ namespace MELDADEX.APP.Common
             Xml.Port = this.Port;
             Xml.EMail = this.EMail;
             Xml.Authentication = this.Authentication;
+            Xml.RequireSecureConnection = this.RequireSecureConnection;
             // Encrypted whenever Credential is set, whatever the method. User "ops", password "x"
             // and no domain give "ops;x;" before encryption.
             if (this.Credential != null)
@@ -394,5 +398,6 @@ namespace MELDADEX.APP.Common
         public String EMail;
         public SmtpAuthenticationMethod Authentication;
         public String Credential;
+        public Boolean RequireSecureConnection;
     } //end rrSmtpConnectionXml
 } //end namespace MELDADEX.APP.Common

@@ -92,20 +92,19 @@ namespace MELDADEX.APP.Common
 
         /// <summary>
         /// Saves only after Open or Create and only if a node changed since the load or last save.
-        /// The directory is everything before the last backslash, e.g. "C:\Data\Pos.user" gives
-        /// "C:\Data".
+        /// The directory is the file name's directory part, e.g. "C:\Data\Pos.user" gives
+        /// "C:\Data", and a bare file name gives none.
         /// </summary>
         public void Update()
         {
             // Get the datapath, then cut off the filename. The remainder
             // is the name we want for our directory.
-            string datapath = m_sFilename.Substring(0,
-                   m_sFilename.LastIndexOf("\\"));
+            string datapath = Path.GetDirectoryName(m_sFilename);
 
             if (m_bExists && m_bDirty)
             {
                 // Check if the directory doesn't exist, then create it
-                if (!Directory.Exists(datapath))
+                if (!String.IsNullOrEmpty(datapath) && !Directory.Exists(datapath))
                     Directory.CreateDirectory(datapath);
 
                 m_xml.Save(m_sFilename);

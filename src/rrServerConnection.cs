@@ -64,9 +64,10 @@ namespace MELDADEX.APP.Common
 							string[] ss = txt.Split(new char[] { ';' });
 							if (ss != null)
 							{
+								//	user and domain hold no ';', so the password is all between the first and last ';'
 								if (ss.Length >= 1) this.Credential.UserName = ss[0];
-								if (ss.Length >= 2) this.Credential.Password = ss[1];
-								if (ss.Length >= 3) this.Credential.Domain = ss[2];
+								if (ss.Length >= 2) this.Credential.Password = String.Join(";", ss, 1, Math.Max(1, ss.Length - 2));
+								if (ss.Length >= 3) this.Credential.Domain = ss[ss.Length - 1];
 							}
 						}
 					}

@@ -20,17 +20,19 @@ namespace MELDADEX.APP.Common.Tests
                 Port = 587,
                 EMail = "shop@example.com",
                 Authentication = SmtpAuthenticationMethod.Custom,
-                Credential = new NetworkCredential("ops", "s3cret", "shop"),
+                Credential = new NetworkCredential("ops", "s3;cret", "shop"),
+                RequireSecureConnection = true,
             };
 
             var text = smtp.Encode();
-            Assert.DoesNotContain("s3cret", text);
+            Assert.DoesNotContain("s3;cret", text);
 
             var back = new rrSmtpConnection(text);
             Assert.Equal("mail.example.com", back.Host);
             Assert.Equal(587, back.Port);
+            Assert.True(back.RequireSecureConnection);
             Assert.Equal("ops", back.Credential.UserName);
-            Assert.Equal("s3cret", back.Credential.Password);
+            Assert.Equal("s3;cret", back.Credential.Password);
             Assert.Equal("shop", back.Credential.Domain);
         }
 
@@ -66,6 +68,13 @@ namespace MELDADEX.APP.Common.Tests
             again.Open();
             Assert.Equal("Main Street", again.Settings.GetSetting("Store", null));
             Assert.Equal("none", again.Settings.GetSetting("Register", "none"));
+
+            var created = SettingsFile.Create(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), "App");
+            created.Open();
+            created.Settings.SetSetting("Store", "High Street");
+            created.Update();
+            created.Open();
+            Assert.Equal("High Street", created.Settings.GetSetting("Store", null));
         }
 
         [Fact]

@@ -41,6 +41,22 @@ namespace MELDADEX.APP.Common.Tests
 
             again.Close();
             Assert.Null(again.Read("Database"));
+
+            var folder = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = Path.GetDirectoryName(path);
+                var bare = new ConfigFile("Bare.config");
+                bare.Create();
+                bare.Write("<Printer name=\"receipt\" />");
+                try { bare.Update(); }
+                catch (PlatformNotSupportedException) { }
+                Assert.True(File.Exists("Bare.config"));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
         }
 
         [Fact]
@@ -212,14 +228,14 @@ namespace MELDADEX.APP.Common.Tests
                 Host = "store-server",
                 Port = 8085,
                 Transport = EndpointTransportEnum.Tcp,
-                Credential = new NetworkCredential("ops", "s3cret", "shop"),
+                Credential = new NetworkCredential("ops", "s3;cret", "shop"),
             };
 
             var back = new rrServerConnection(connection.Encode());
 
             Assert.Equal("store-server", back.Host);
             Assert.Equal(EndpointTransportEnum.Tcp, back.Transport);
-            Assert.Equal("s3cret", back.Credential.Password);
+            Assert.Equal("s3;cret", back.Credential.Password);
             Assert.Equal("shop", back.Credential.Domain);
         }
     }
