@@ -439,6 +439,7 @@ namespace MELDADEX.APP.Common
                 ret.AddRange(Customer.Build());
                 ret.AddRange(Hardware.Build());
                 ret.AddRange(Miscellaneous.Build());
+                ret.AddRange(PaymentProcessing.Build());
 
                 return ret.ToArray();
             }
@@ -853,7 +854,8 @@ namespace MELDADEX.APP.Common
             public static string NAME { get => "Reports"; }
 
             /// <summary>
-            /// Adds the Reports rule and three report-engine entries, and every one passes true.
+            /// Adds the Reports rule and three report-engine entries, and every one passes true, then
+            /// the Standard, InventoryAndPurchase and AccountsReceivable groups.
             /// </summary>
             public static rrAccessRule[] Build()
             {
@@ -866,6 +868,10 @@ namespace MELDADEX.APP.Common
                 ret.Add(new rrAccessRule(SHARP_SHOOTER_REPORTS, "Sharp Shooter Reports", true));
                 ret.Add(new rrAccessRule(ACTIVE_REPORTS, "Active Reports", true));
                 ret.Add(new rrAccessRule(QUERIES_REPORTS, "Queries Reports", true));
+
+                ret.AddRange(Standard.Build());
+                ret.AddRange(InventoryAndPurchase.Build());
+                ret.AddRange(AccountsReceivable.Build());
 
                 return ret.ToArray();
             }
@@ -951,8 +957,9 @@ namespace MELDADEX.APP.Common
                 {
                     public static readonly string KEY = AccessTokenHelper.Create(Standard.KEY, 11); // SALES
 
-                    public static readonly string RPT_SUMMARY_TAX = AccessTokenHelper.Create(KEY, 10);
-                    public static readonly string RPT_DETAILED_SALES = AccessTokenHelper.Create(KEY, 11);
+                    // 18 and 19 stay clear of 10 and 11, which SummarySales and TOPPerformers take.
+                    public static readonly string RPT_SUMMARY_TAX = AccessTokenHelper.Create(KEY, 18);
+                    public static readonly string RPT_DETAILED_SALES = AccessTokenHelper.Create(KEY, 19);
                     public static readonly string RPT_DETAILED_TAX = AccessTokenHelper.Create(KEY, 12);
                     public static readonly string RPT_SALES_TAX_ANAY = AccessTokenHelper.Create(KEY, 13);
                     public static readonly string RPT_REGIONAL_SALES = AccessTokenHelper.Create(KEY, 14);
@@ -1093,6 +1100,7 @@ namespace MELDADEX.APP.Common
 
                         ret.Add(new rrAccessRule(KEY, NAME));
 
+                        ret.Add(new rrAccessRule(INVOICES_TAB_CAPTION2, AppResource.RPT_ITEM_LIST));
                         ret.Add(new rrAccessRule(RPT_PRICE_LIST, AppResource.RPT_PRICE_LIST));
                         ret.Add(new rrAccessRule(RPT_QTY_LIST, AppResource.RPT_QTY_LIST));
                         ret.Add(new rrAccessRule(RPT_VALUE_LIST, AppResource.RPT_VALUE_LIST));
@@ -1283,7 +1291,7 @@ namespace MELDADEX.APP.Common
                     public static readonly string RPT_INVPURCH_ORD_OVERDUE = AccessTokenHelper.Create(KEY, 12);                  // RPT_INVPURCH_ORD_OVERDUE 
                     public static readonly string RPT_INVPURCH_ORD_RECEIPT_ENQ = AccessTokenHelper.Create(KEY, 13);              // RPT_INVPURCH_ORD_RECEIPT_ENQ 
                     public static readonly string RPT_INVPURCH_ORD_RECEIPT = AccessTokenHelper.Create(KEY, 14);                  // RPT_INVPURCH_ORD_RECEIPT 
-                    public static readonly string RPT_INVPURCH_ORD_RECEIPT_DETAIL = AccessTokenHelper.Create(KEY, 14);           // RPT_INVPURCH_ORD_RECEIPT_DETAIL 
+                    public static readonly string RPT_INVPURCH_ORD_RECEIPT_DETAIL = AccessTokenHelper.Create(KEY, 18);           // RPT_INVPURCH_ORD_RECEIPT_DETAIL 
                     public static readonly string RPT_INVPURCH_ORD_TIME_ANALYSIS = AccessTokenHelper.Create(KEY, 15);            // RPT_INVPURCH_ORD_TIME_ANALYSIS 
                     public static readonly string RPT_INVPURCH_ORD_COST_ANALYSIS = AccessTokenHelper.Create(KEY, 16);            // RPT_INVPURCH_ORD_COST_ANALYSIS 
                     public static readonly string RPT_INVPURCH_ORD_QTY_ANALYSIS = AccessTokenHelper.Create(KEY, 17);             // RPT_INVPURCH_ORD_QTY_ANALYSIS 
@@ -1404,11 +1412,11 @@ namespace MELDADEX.APP.Common
                     public static readonly string KEY = AccessTokenHelper.Create(InventoryAndPurchase.KEY, 14); // LBL_CONFIGURATION
 
                     public static readonly string MERCH_ITEM = AccessTokenHelper.Create(KEY, 10);            // MERCH_ITEM  
-                    public static readonly string INVOICES_TAB_CAPTION3 = AccessTokenHelper.Create(KEY, 10);  // INVOICES_TAB_CAPTION3  
-                    public static readonly string MERCH_SUPPLIERS = AccessTokenHelper.Create(KEY, 10); 
-                    public static readonly string COL_PAYTERMSID = AccessTokenHelper.Create(KEY, 10);
-                    public static readonly string LBL_SHIP_METHOD = AccessTokenHelper.Create(KEY, 10);   
-                    public static readonly string MERCH_PURCHASERS = AccessTokenHelper.Create(KEY, 10);  
+                    public static readonly string INVOICES_TAB_CAPTION3 = AccessTokenHelper.Create(KEY, 11);  // INVOICES_TAB_CAPTION3  
+                    public static readonly string MERCH_SUPPLIERS = AccessTokenHelper.Create(KEY, 12); 
+                    public static readonly string COL_PAYTERMSID = AccessTokenHelper.Create(KEY, 13);
+                    public static readonly string LBL_SHIP_METHOD = AccessTokenHelper.Create(KEY, 14);   
+                    public static readonly string MERCH_PURCHASERS = AccessTokenHelper.Create(KEY, 15);  
 
                     public static string NAME { get => AppResource.TOOL_CONFIGURATION; } // LBL_CONFIGURATION
 
@@ -1459,6 +1467,7 @@ namespace MELDADEX.APP.Common
 
                     ret.Add(new rrAccessRule(KEY, NAME));
 
+                    ret.Add(new rrAccessRule(AR_REPORT_ACC_LIST, AppResource.AR_REPORT_ACC_LIST));
                     ret.Add(new rrAccessRule(AR_REPORT_ACC_RECEV_DETAILED, AppResource.AR_REPORT_ACC_RECEV_DETAILED));
                     ret.Add(new rrAccessRule(AR_REPORT_ACC_RECEV_SUMMARY, AppResource.AR_REPORT_ACC_RECEV_SUMMARY));
                     ret.Add(new rrAccessRule(AR_REPORT_ACC_BAL, AppResource.AR_REPORT_ACC_BAL));

@@ -160,12 +160,16 @@ namespace MELDADEX.APP.Common
             
             if (changeValAll)
             {
-                // Saved rules are switched on one by one. RefreshTree then rebuilds the partial
-                // states of this subtree from the leaves up.
+                // Saved rules are switched on one by one, as Collect wrote them: ":v" restores view
+                // only, and the on-hand quantity privilege saved with ":0" stays off. RefreshTree
+                // then rebuilds the partial states of this subtree from the leaves up.
                 foreach (var childId in _Return)
                 {
-                    var child = _Find(childId);
-                    if (child != null) child.SetValue(change, true, false);
+                    var ts = childId.Split(':');
+                    if (ts.Length > 1 && ts[ts.Length - 1] == "0") continue;
+
+                    var child = _Find(ts[0]);
+                    if (child != null) child.SetValue(change, true, false, Array.IndexOf(ts, "v") > 0);
                 }
 
                 _Return = null;

@@ -41,6 +41,13 @@ namespace MELDADEX.APP.Common.Tests
 
             Assert.Contains(editor[ItemMessages], change.Rules);
             Assert.Equal(new[] { Item, ItemMessages, OnHand + ":0" }, editor.Extract());
+
+            var ids = ManagerRights.Build().Select(r => r.ID).ToList();
+            Assert.Equal(ids.Count, ids.Distinct().Count());
+            Assert.Contains(ManagerRights.Reports.Standard.Items.INVOICES_TAB_CAPTION2, ids);
+            Assert.Contains(ManagerRights.Reports.InventoryAndPurchase.Configuration.MERCH_PURCHASERS, ids);
+            Assert.Contains(ManagerRights.Reports.AccountsReceivable.AR_REPORT_ACC_LIST, ids);
+            Assert.Contains(ManagerRights.Setup.PaymentProcessing.FUNCTIONALITY_PROFILE, ids);
         }
 
         [Fact]
@@ -113,6 +120,13 @@ namespace MELDADEX.APP.Common.Tests
             for (int i = 0; i < 3; i++) editor.Toggle(AccessTokenHelper.Admin);
             Assert.True(editor[OnHand].Value);
             Assert.Equal(new[] { Item, customer, items }, editor.Extract());
+
+            editor = CreateEditor();
+            editor.Load(new[] { Item, OnHand + ":v" });
+            var partial = editor.Extract();
+            for (int i = 0; i < 3; i++) editor.Toggle(AccessTokenHelper.Admin);
+            Assert.Equal(new[] { Item, OnHand + ":v:1" }, partial);
+            Assert.Equal(partial, editor.Extract());
         }
 
         [Fact]

@@ -102,6 +102,12 @@ namespace MELDADEX.APP.Common.Helper
             sqlBulkCopy.DestinationTableName = tableName;
             sqlBulkCopy.WriteToServer(table);
 
+            // RR_AppData must exist before any privilege changes, so the marker row below can be
+            // written and the conversion never runs twice.
+            foreach (var script in DatabaseHelper.GetCreateTableScripts())
+                using (var text = new System.IO.StreamReader(script))
+                    new SqlCommand(text.ReadToEnd(), connection, transaction).ExecuteNonQuery();
+
             // Only cashiers present in the temp table are updated. The inner join leaves all
             // others unchanged.
             sqlCommand = new SqlCommand("UPDATE [c] SET [c].[Privileges]=tmp.[Privileges] FROM [Cashier] [c] INNER JOIN \r\n            " +

@@ -9,6 +9,7 @@ namespace MELDADEX.APP.Resources
         public static string AR_ACC_STATEMENT { get { return "Account Statement"; } }
         public static string AR_PAYMENT_ON_ACC { get { return "Payment on Account"; } }
         public static string AR_REPORT_ACC_BAL { get { return "Account Balances"; } }
+        public static string AR_REPORT_ACC_LIST { get { return "Account List"; } }
         public static string AR_REPORT_ACC_RECEV_DETAILED { get { return "Accounts Receivable Detailed"; } }
         public static string AR_REPORT_ACC_RECEV_SUMMARY { get { return "Accounts Receivable Summary"; } }
         public static string COL_NUMBER_SERIES { get { return "Number Series"; } }
@@ -141,6 +142,7 @@ namespace MELDADEX.APP.Resources
         public static string RPT_INTERNET_ORDER_LOG { get { return "Internet Order Log"; } }
         public static string RPT_INV_TRANS_IN { get { return "Inventory Transfer In"; } }
         public static string RPT_INV_TRANS_OUT { get { return "Inventory Transfer Out"; } }
+        public static string RPT_ITEM_LIST { get { return "Item List"; } }
         public static string RPT_ITEM_MOVEMENT { get { return "Item Movement"; } }
         public static string RPT_ITEM_MOVEMENT_HIS { get { return "Item Movement History"; } }
         public static string RPT_ITEM_PROFIT_MARGIN { get { return "Item Profit Margin"; } }
