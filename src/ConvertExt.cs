@@ -82,7 +82,7 @@ namespace MELDADEX.APP.Common
       CheckEnumType(type);
       if (String.IsNullOrEmpty(val))
         throw new ArgumentNullException("value");
-      if (!Enum.IsDefined(type, val))
+      if (!Array.Exists(Enum.GetNames(type), n => String.Equals(n, val, StringComparison.OrdinalIgnoreCase)))
         throw new ArgumentOutOfRangeException(String.Format(ResSysText.ExceptionInvalidEnum, type.Name, val));
       res = (T)Enum.Parse(type, val, true);
       return res;
@@ -96,7 +96,7 @@ namespace MELDADEX.APP.Common
         res = defval;
       else
       {
-        if (!Enum.IsDefined(type, val))
+        if (!Array.Exists(Enum.GetNames(type), n => String.Equals(n, val, StringComparison.OrdinalIgnoreCase)))
           res = defval;
         else
           res = (T)Enum.Parse(type, val, true);

@@ -23,7 +23,7 @@ namespace MELDADEX.APP.Common
 
             try 
             {
-                Process prc = new Process();
+                using (Process prc = new Process())
                 {
                     // The shell resolves the mailto: URI to the registered mail handler, with the
                     // address in the To field.
@@ -55,7 +55,7 @@ namespace MELDADEX.APP.Common
 
         public static bool ValidateEmailAddress(string inputEmail)
         {
-            string strRegex = @"^([a-zA-Z0-9_\-\.\+\']+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$";
+            string strRegex = @"^([a-zA-Z0-9_\-\.\+\']+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$";
             Regex re = new Regex(strRegex);
             // Regex.IsMatch throws ArgumentNullException on null, so callers must pass a string.
             return re.IsMatch(inputEmail);

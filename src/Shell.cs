@@ -16,10 +16,10 @@ namespace MELDADEX.APP.Common
 
             try
             {
-                Process prc = new Process();
+                using (Process prc = new Process())
                 {
                     if (url.Contains("http://") || url.Contains("https://") || url.Contains("ftp://"))
-                        prc.StartInfo.FileName = string.Format(url);
+                        prc.StartInfo.FileName = url;
                     else prc.StartInfo.FileName = string.Format(@"http://{0}", url);
                 
                     // The shell opens the URL with the default handler for its scheme.

@@ -38,10 +38,10 @@ namespace MELDADEX.APP.Common
         #region Public Properties
 
         /// <summary>
-        /// Registered once, when the class is first used. Every process that registers the same
+        /// Registered for the key that Start was given. Every process that registers the same
         /// string gets the same message number.
         /// </summary>
-        public static readonly int WMShowfirstinstance = NativeMethods.RegisterWindowMessage("WM_SHOWFIRSTINSTANCE|" + Guid + dbRegNo);
+        public static int WMShowfirstinstance { get { return NativeMethods.RegisterWindowMessage("WM_SHOWFIRSTINSTANCE|" + Guid + dbRegNo); } }
 
         #endregion
         #region Public Methods
@@ -72,20 +72,20 @@ namespace MELDADEX.APP.Common
         }
         /// <summary>
         /// ReleaseMutex throws when the calling thread does not own the mutex, e.g. after Start
-        /// found it already held. Such errors are ignored here.
+        /// found it already held. Such errors are ignored here, and the handle is closed anyway.
         /// </summary>
         public static void Stop()
         {
-            try
+            if (muAppRunning != null)
             {
-                if (muAppRunning != null)
+                try
                 {
                     muAppRunning.ReleaseMutex();
-                    muAppRunning.Close();
-                    muAppRunning = null;
                 }
+                catch { }//mutex already released
+                muAppRunning.Close();
+                muAppRunning = null;
             }
-            catch { }//mutex already released
         } 
 
         #endregion

@@ -88,9 +88,9 @@ namespace MELDADEX.APP.Common {
     }
 
     /// <summary>
-    /// Any failure while building or copying the text, such as no exception loaded yet or a null
-    /// TargetSite, is swallowed and the clipboard is left unchanged. The true flag keeps the text
-    /// on the clipboard after the application exits.
+    /// Any failure while building or copying the text, such as no exception loaded yet, is
+    /// swallowed and the clipboard is left unchanged; a null TargetSite gives an empty line. The
+    /// true flag keeps the text on the clipboard after the application exits.
     /// </summary>
     private void cmdCopy_Click(object sender, System.EventArgs e) {
       try {
@@ -102,7 +102,7 @@ namespace MELDADEX.APP.Common {
         szError.AppendLine(objException.Message);
         szError.AppendLine();
         szError.AppendLine("Target Site: ");
-        szError.AppendLine(objException.TargetSite.ToString());
+        szError.AppendLine(objException.TargetSite?.ToString());
         szError.AppendLine();
         szError.AppendLine("Stack Trace: ");
         szError.AppendLine(objException.StackTrace);

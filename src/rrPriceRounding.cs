@@ -187,7 +187,7 @@ namespace MELDADEX.APP.Common
 				t = 1;
 				for (; ; t *= 10m)
 				{
-					if (ending <= 1m) break;
+					if (ending < 1m) break;
 					ending /= 10m;
 				}
 				a = (a - ru.EndPriceWith) / t;

@@ -152,6 +152,8 @@ namespace MELDADEX.APP.Common.Tests
             back[2].EndPriceWith = 9m;
             back.Method = rrPriceRoundingMethod.Down;
             Assert.Equal(119m, back.Calculate(123.45m));
+            back[2].EndPriceWith = 1m;
+            Assert.Equal(121m, back.Calculate(123m));
         }
 
         [Fact]

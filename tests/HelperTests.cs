@@ -69,6 +69,8 @@ namespace MELDADEX.APP.Common.Tests
                 Assert.Equal("1234.5", 1234.50m.ToSQLString());
                 Assert.Equal("0.3333333333", (1m / 3m).ToSQLString());
                 Assert.Equal("2026-01-02 13:04:05", new DateTime(2026, 1, 2, 13, 4, 5).ToSQLString());
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
+                Assert.Equal("2026-01-02 13:04:05", new DateTime(2026, 1, 2, 13, 4, 5).ToSQLString());
             }
             finally
             {

@@ -53,8 +53,9 @@ namespace MELDADEX.APP.Common.Helper
         /// <returns></returns>
         public static string ToSQLString(this DateTime source)
         {
-            // Uses the 24-hour clock and drops fractions of a second.
-            return source.ToString(DateFormat);
+            // Uses the 24-hour clock, the Gregorian calendar and ':' whatever the current culture,
+            // and drops fractions of a second.
+            return source.ToString(DateFormat, CultureInfo.InvariantCulture);
         }
         #endregion Public methods
     }
