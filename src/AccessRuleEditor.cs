@@ -18,9 +18,9 @@ namespace MELDADEX.APP.Common
     public AccessRuleEditor()
     {
       _rules = new Dictionary<string, rrAccessRuleEdit>();
-      // The root is registered under "00", so any incoming rule with that ID is skipped as a
-      // duplicate.
-      _root = new rrAccessRuleEdit("00", ResAppText.Text("TXT_PRIVILEGES"), 0, false, false);
+      // The root is registered under AccessTokenHelper.Admin, so any incoming rule with that ID is
+      // skipped as a duplicate.
+      _root = new rrAccessRuleEdit(AccessTokenHelper.Admin, ResAppText.Text("TXT_PRIVILEGES"), 0, false, false);
       _rules[_root.ID] = _root;
     }
 

@@ -28,7 +28,7 @@ namespace MELDADEX.APP.Common
                     continue;
                 }
 
-                R = R + "." + "{" + i + "}";
+                R = R + Separator + "{" + i + "}";
             }
 
             return string.Format(R, tokens);

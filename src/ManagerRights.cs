@@ -70,7 +70,7 @@ namespace MELDADEX.APP.Common
             /// static initialisers run in textual order and a field placed above would read KEY
             /// while it is still null.
             /// </summary>
-            public static readonly string KEY = AccessTokenHelper.Create(100); // MERCH MNGR
+            public static readonly string KEY = AccessTokenHelper.Create(gaMerchandise.Number); // MERCH MNGR
 
             // ============================================================
             // LEVEL 2: MERCH ITEM, INVOICE TABS
@@ -194,7 +194,7 @@ namespace MELDADEX.APP.Common
         /// </summary>
         public static class InventoryAndPurchase
         {
-            public static readonly string KEY = AccessTokenHelper.Create(111);     // INVENTORY AND PURCHASE
+            public static readonly string KEY = AccessTokenHelper.Create(gaInventPurchase.Number);     // INVENTORY AND PURCHASE
 
             /// <summary>
             /// The direct children here run from "10" to "22". History takes 31, which keeps it
@@ -349,7 +349,7 @@ namespace MELDADEX.APP.Common
             /// Journal group, number 116. KEY stays above VIEW and the others so that it is set
             /// before they are built from it.
             /// </summary>
-            public static readonly string KEY = AccessTokenHelper.Create(116);  // Journal
+            public static readonly string KEY = AccessTokenHelper.Create(gaJournal.Number);  // Journal
 
             public static readonly string VIEW = AccessTokenHelper.Create(KEY, "10");                    // FRM_VIEW
             public static readonly string POST_CLOSED_BATCHES = AccessTokenHelper.Create(KEY, "11");  // MENU_POST_CLOSED_BATCHES
@@ -388,7 +388,7 @@ namespace MELDADEX.APP.Common
             /// Declared after NAME, but NAME is a property and reads nothing at initialisation.
             /// What matters is that KEY stays above the field built from it.
             /// </summary>
-            public static readonly string KEY = AccessTokenHelper.Create(991);
+            public static readonly string KEY = AccessTokenHelper.Create(gaItemsPrivileges.Number);
             public static readonly string ALLOW_TO_CHANGE_ITEM_ON_HAND_QUANTITY = AccessTokenHelper.Create(KEY, "10");
             public static rrAccessRule[] Build()
             {
@@ -419,7 +419,7 @@ namespace MELDADEX.APP.Common
             /// private const, so no code outside Setup can read it. Build turns it into the string
             /// "90".
             /// </summary>
-            private const int KEY = 90;  // Setup
+            private const int KEY = gaAdmin.Number;  // Setup
 
             public static rrAccessRule[] Build()
             {
@@ -1496,7 +1496,7 @@ namespace MELDADEX.APP.Common
             /// Stays above ALLOWED_TO_ACCESS_THE_LOYALTY_PROGRAM, which is built from it with
             /// suffix "10".
             /// </summary>
-            public static readonly string KEY = AccessTokenHelper.Create(992);   // LOYALTY PRIVILEGES
+            public static readonly string KEY = AccessTokenHelper.Create(gaLoyaltyPrivileges.Number);   // LOYALTY PRIVILEGES
 
             public static readonly string ALLOWED_TO_ACCESS_THE_LOYALTY_PROGRAM = AccessTokenHelper.Create(KEY, "10"); 
 

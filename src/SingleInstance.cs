@@ -66,9 +66,9 @@ namespace MELDADEX.APP.Common
         }
         public static void Show()
         {
-            // 0xffff is HWND_BROADCAST, so the message is posted to every top-level window, and
-            // any window handling WMShowfirstinstance receives it.
-            NativeMethods.PostMessage((IntPtr)0xffff, WMShowfirstinstance, IntPtr.Zero, IntPtr.Zero);
+            // The message is posted to every top-level window, and any window handling
+            // WMShowfirstinstance receives it.
+            NativeMethods.PostMessage((IntPtr)NativeMethods.HWND_BROADCAST, WMShowfirstinstance, IntPtr.Zero, IntPtr.Zero);
         }
         /// <summary>
         /// ReleaseMutex throws when the calling thread does not own the mutex, e.g. after Start

@@ -320,9 +320,8 @@ namespace MELDADEX.APP.Common
 
             const string V = "v";
 
-            // "00" is the AccessTokenHelper.Admin ID. Admin fully off records the on-hand quantity
-            // privilege with ":0".
-            if (ID.Equals("00") && !Value.Value && !ViewOnly.Value)
+            // Admin fully off records the on-hand quantity privilege with ":0".
+            if (ID.Equals(AccessTokenHelper.Admin) && !Value.Value && !ViewOnly.Value)
             {
                 list.Add(ManagerRights.ItemsPrivileges.ALLOW_TO_CHANGE_ITEM_ON_HAND_QUANTITY + ":" + "0");
             }
