@@ -69,7 +69,7 @@ namespace MELDADEX.APP.Common {
     }
 
     public IEnumerator<rrappModule> GetEnumerator() {
-      return (IEnumerator<rrappModule>)_modules.Values.GetEnumerator();
+      return _modules.Values.GetEnumerator();
     }
 
     IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }

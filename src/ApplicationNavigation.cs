@@ -51,7 +51,7 @@ namespace MELDADEX.APP.Common {
     }
 
     public IEnumerator<rrappMenu> GetEnumerator() {
-      return (IEnumerator<rrappMenu>)_menus.GetEnumerator();
+      return _menus.GetEnumerator();
     }
 
     IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }

@@ -45,12 +45,9 @@ namespace MELDADEX.APP.Common
 
     private Boolean InternalOpen()
     {
-      Boolean res = true;
-      {
-        opened = true;
-        modified = false;
-      }
-      return res;
+      opened = true;
+      modified = false;
+      return true;
     }
 
     public void Close()

@@ -7,17 +7,14 @@ namespace MELDADEX.APP.Common
   {
     public static T ObjectToClass<T>(Object val) where T : class
     {
-      T res;
       T obj = val as T;
       if (obj == null)
         throw new ArgumentNullException("value");
-      res = obj;
-      return res;
+      return obj;
     }
 
     public static T ObjectToEnum<T>(Object val) where T : struct
     {
-      T res;
       Type type = typeof(T);
       CheckEnumType(type);
       if (val == null)
@@ -25,8 +22,7 @@ namespace MELDADEX.APP.Common
       Object value = System.Convert.ChangeType(val, Enum.GetUnderlyingType(type));
       if (!Enum.IsDefined(type, value))
         throw new ArgumentOutOfRangeException(String.Format(ResSysText.ExceptionInvalidEnum, type.Name, value));
-      res = (T)Enum.ToObject(type, value);
-      return res;
+      return (T)Enum.ToObject(type, value);
     }
     public static T ObjectToEnum<T>(Object val, T defval) where T : struct
     {
@@ -48,15 +44,13 @@ namespace MELDADEX.APP.Common
 
     public static Object ObjectToEnum(Object val, Type type)
     {
-      Object res;
       CheckEnumType(type);
       if (val == null)
         throw new ArgumentNullException("value");
       Object value = System.Convert.ChangeType(val, Enum.GetUnderlyingType(type));
       if (!Enum.IsDefined(type, value))
         throw new ArgumentOutOfRangeException(String.Format(ResSysText.ExceptionInvalidEnum, type.Name, value));
-      res = Enum.ToObject(type, value);
-      return res;
+      return Enum.ToObject(type, value);
     }
     public static Object ObjectToEnum(Object val, Type type, Object defval)
     {
@@ -77,15 +71,13 @@ namespace MELDADEX.APP.Common
 
     public static T TextToEnum<T>(String val) where T : struct
     {
-      T res;
       Type type = typeof(T);
       CheckEnumType(type);
       if (String.IsNullOrEmpty(val))
         throw new ArgumentNullException("value");
       if (!Array.Exists(Enum.GetNames(type), n => String.Equals(n, val, StringComparison.OrdinalIgnoreCase)))
         throw new ArgumentOutOfRangeException(String.Format(ResSysText.ExceptionInvalidEnum, type.Name, val));
-      res = (T)Enum.Parse(type, val, true);
-      return res;
+      return (T)Enum.Parse(type, val, true);
     }
     public static T TextToEnum<T>(String val, T defval) where T : struct
     {
@@ -106,24 +98,20 @@ namespace MELDADEX.APP.Common
 
     public static Object EnumToObject(Object val)
     {
-      Object res;
       if (val == null)
         throw new ArgumentNullException("value");
       Type type = val.GetType();
       CheckEnumType(type);
-      res = System.Convert.ChangeType(val, Enum.GetUnderlyingType(type));
-      return res;
+      return System.Convert.ChangeType(val, Enum.GetUnderlyingType(type));
     }
 
     public static String EnumToText(Object val)
     {
-      String res;
       if (val == null)
         throw new ArgumentNullException("value");
       Type type = val.GetType();
       CheckEnumType(type);
-      res = val.ToString();
-      return res;
+      return val.ToString();
     }
 
     public static void CheckEnumType(Type type)

@@ -39,9 +39,7 @@ namespace MELDADEX.APP.Common
                         if (POSAddIn)
                             f.Binder = new AddInDeserializationBinder();
 
-                        object o = f.Deserialize(m);
-
-                        return o;
+                        return f.Deserialize(m);
                     }
                     finally
                     {
@@ -83,9 +81,7 @@ namespace MELDADEX.APP.Common
 
                         ms.Position = 0;
 
-                        object b = f.Deserialize(ms);
-
-                        return b;
+                        return f.Deserialize(ms);
                     }
                     finally
                     {

@@ -17,9 +17,8 @@ namespace MELDADEX.APP.Common.Helper
         {
             // Collects every embedded resource of this assembly whose name ends with "Create.sql",
             // ignoring case. With no match the list is empty.
-            var assemblyQuery = Assembly.GetExecutingAssembly();
-            var sourceNames = assemblyQuery.GetManifestResourceNames();
-            var resourceNames = sourceNames;
+            var assembly = Assembly.GetExecutingAssembly();
+            var resourceNames = assembly.GetManifestResourceNames();
 
             List<Stream> streamList = new List<Stream>();
 
@@ -31,8 +30,7 @@ namespace MELDADEX.APP.Common.Helper
                     continue;
 
                 // Each stream is returned open, and the caller must dispose it.
-                var stream = assemblyQuery.GetManifestResourceStream(resourceName);
-                streamList.Add(stream);
+                streamList.Add(assembly.GetManifestResourceStream(resourceName));
             }
 
             return streamList;

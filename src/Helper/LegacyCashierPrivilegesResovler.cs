@@ -387,18 +387,17 @@ namespace MELDADEX.APP.Common.Helper
 
         private bool GetValue(int position)
         {
-            var privileges = Privileges;
-            return GetValue(position, privileges);
+            return GetValue(position, Privileges);
         }
 
         /// <summary>
         /// A position beyond the highest set bit reads as false: Privileges 4 is "100", so position
         /// 5 is false. Position must be at least 1.
         /// </summary>
-        private bool GetValue(int position, int priivileges)
+        private bool GetValue(int position, int privileges)
         {
             var result = false;
-            var binaryString = ConvertToBinaryString(priivileges);
+            var binaryString = ConvertToBinaryString(privileges);
 
             if (!string.IsNullOrEmpty(binaryString))
             {
@@ -420,8 +419,7 @@ namespace MELDADEX.APP.Common.Helper
 
         private void SetValue(int position, bool state)
         {
-            var val = SetBitValue(position, state);
-            Privileges = val;
+            Privileges = SetBitValue(position, state);
         }
 
         /// <summary>
@@ -440,14 +438,11 @@ namespace MELDADEX.APP.Common.Helper
             }
 
             var strBuilder = new StringBuilder(bitChunk);
-            string result = null;
 
             strBuilder[index] = value ? '1' : '0';
-            result = strBuilder.ToString();
 
             // A 32-digit result with a leading 1 parses as a negative number.
-            var val = Convert.ToInt32(result, 2);
-            return val;
+            return Convert.ToInt32(strBuilder.ToString(), 2);
 
         }
         #endregion Private Methods
