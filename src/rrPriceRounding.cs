@@ -9,20 +9,20 @@ namespace MELDADEX.APP.Common
 		//
 		//	Number of multiple/end-price rules
 		//
-		private const int _RL = 5;
+		private const int RuleCount = 5;
 		//
 		//	Fields
 		//
 		/// <summary>Whether price rounding is enabled</summary>
-		private bool _en;
+		private bool _enabled;
 		/// <summary>Rounding decimal places</summary>
-		private int _dp;
+		private int _decimalPlaces;
 		/// <summary>Rounding lower margin</summary>
-		private decimal _fr;
+		private decimal _rangeFrom;
 		/// <summary>Preferred ALU rounding method</summary>
-		private rrPriceRoundingMethod _mu;
+		private rrPriceRoundingMethod _method;
 		/// <summary>Item collection</summary>
-		private rrPriceRoundingRule[] _lc;
+		private rrPriceRoundingRule[] _rules;
 
 		//
 		//	Initialization
@@ -32,13 +32,13 @@ namespace MELDADEX.APP.Common
 		public rrPriceRounding(int decplaces)
 		{
 			//	standard values
-			this._en = false;
-			this._dp = decplaces < 0 ? 0 : decplaces;
-			this._fr = 0;
-			this._mu = rrPriceRoundingMethod.Nearest;
+			this._enabled = false;
+			this._decimalPlaces = decplaces < 0 ? 0 : decplaces;
+			this._rangeFrom = 0;
+			this._method = rrPriceRoundingMethod.Nearest;
 			//	initialize rules
-			this._lc = new rrPriceRoundingRule[_RL];
-			for (int i = 0; i < this._lc.Length; i++) this._lc[i] = new rrPriceRoundingRule();
+			this._rules = new rrPriceRoundingRule[RuleCount];
+			for (int i = 0; i < this._rules.Length; i++) this._rules[i] = new rrPriceRoundingRule();
 		}
 		/// <summary>Constructor to initialize with a string of data</summary>
 		/// <param name="decplaces">Number of decimal places</param>
@@ -54,41 +54,41 @@ namespace MELDADEX.APP.Common
 		/// <summary><c>true</c> if price rounding is enabled</summary>
 		public bool Enabled
 		{
-			get { return this._en; }
-			set { this._en = value; }
+			get { return this._enabled; }
+			set { this._enabled = value; }
 		}
 		/// <summary>Specifies ALU preferred rounding method</summary>
 		public rrPriceRoundingMethod Method
 		{
-			get { return this._mu; }
-			set { this._mu = value; }
+			get { return this._method; }
+			set { this._method = value; }
 		}
 		/// <summary>Rounding decimal places</summary>
 		public int DecimalPlaces
 		{
-			get { return this._dp; }
-			set { if (value >= 0) this._dp = value; }
+			get { return this._decimalPlaces; }
+			set { if (value >= 0) this._decimalPlaces = value; }
 		}
 		/// <summary>Price rounding processes only items over specidied value - lower values are normally round to decimal places</summary>
 		public decimal RangeFrom
 		{
-			get { return this._fr; }
-			set { if (value >= 0) this._fr = value; }
+			get { return this._rangeFrom; }
+			set { if (value >= 0) this._rangeFrom = value; }
 		}
 		/// <summary>Returns <c>true</c> if the configuration is valid</summary>
 		public bool Valid
 		{
 			get
 			{
-				for (int i = 0; i < this._lc.Length; i++)
-					if (this._lc[i].DoMultiple || this._lc[i].DoEndPrice) return true;
+				for (int i = 0; i < this._rules.Length; i++)
+					if (this._rules[i].DoMultiple || this._rules[i].DoEndPrice) return true;
 				return false;
 			}
 		}
 		/// <summary>Return number of price rounding/ending rules</summary>
-		public int Count { get { return this._lc.Length; } }
+		public int Count { get { return this._rules.Length; } }
 		/// <summary>Get a rule by index</summary>
-		public rrPriceRoundingRule this[int index] { get { return (index >= 0 && index < this._lc.Length) ? this._lc[index] : null; } }
+		public rrPriceRoundingRule this[int index] { get { return (index >= 0 && index < this._rules.Length) ? this._rules[index] : null; } }
 
 		//
 		//	Methods
@@ -102,11 +102,11 @@ namespace MELDADEX.APP.Common
 				rrPriceRoundingXml pr = (rrPriceRoundingXml)ObjectEncoder.TryParse(text, typeof(rrPriceRoundingXml), null);
 				if (pr != null && pr.Rules != null)
 				{
-					this._en = true;
-					this._mu = pr.Method;
-					this._fr = pr.RangeFrom;
-					for (int i = 0; i < this._lc.Length && i < pr.Rules.Count; i++)
-						if (pr.Rules[i] != null) this._lc[i] = pr.Rules[i];
+					this._enabled = true;
+					this._method = pr.Method;
+					this._rangeFrom = pr.RangeFrom;
+					for (int i = 0; i < this._rules.Length && i < pr.Rules.Count; i++)
+						if (pr.Rules[i] != null) this._rules[i] = pr.Rules[i];
 				}
 			}
 		}
@@ -116,13 +116,13 @@ namespace MELDADEX.APP.Common
 		{
 			if (!Valid) return null;
 
-			rrPriceRoundingRule rule; decimal pf = this._fr;
+			rrPriceRoundingRule rule; decimal pf = this._rangeFrom;
 			rrPriceRoundingXml pr = new rrPriceRoundingXml();
-			pr.Method = this._mu;
-			pr.RangeFrom = this._fr;
-			for (int i = 0; i < this._lc.Length; i++)
+			pr.Method = this._method;
+			pr.RangeFrom = this._rangeFrom;
+			for (int i = 0; i < this._rules.Length; i++)
 			{
-				rule = this._lc[i];
+				rule = this._rules[i];
 				if (rule.RangeTo == 0 || rule.RangeTo < pf) continue;
 				pr.Rules.Add(rule);
 				pf = rule.RangeTo + 0.01m;
@@ -135,79 +135,79 @@ namespace MELDADEX.APP.Common
 		public decimal Calculate(decimal val)
 		{
 			decimal pLimit;
-			if (!this._en) return Decimal.Round(val, this._dp);
+			if (!this._enabled) return Decimal.Round(val, this._decimalPlaces);
 
 			//	get the rounding range
-			if (val < this._fr) return Decimal.Round(val, this._dp);
-			pLimit = this._fr;
-			for (int i = 0; i < this._lc.Length; i++)
+			if (val < this._rangeFrom) return Decimal.Round(val, this._decimalPlaces);
+			pLimit = this._rangeFrom;
+			for (int i = 0; i < this._rules.Length; i++)
 			{
-				rrPriceRoundingRule r = this._lc[i];
+				rrPriceRoundingRule r = this._rules[i];
 				if (r.RangeTo == 0 || r.RangeTo < pLimit) continue;
 				if (val <= r.RangeTo && (r.DoMultiple || r.DoEndPrice)) return this.RoundPrice(val, r);
 				pLimit = r.RangeTo + 0.01m;
 			}
 			//
 			//	return the base rounding if no thing found
-			return Decimal.Round(val, this._dp);
+			return Decimal.Round(val, this._decimalPlaces);
 		}
 		/// <summary>Rounds a price using 'price ending' and multiple options</summary>
-		/// <param name="a">Value that should be rounded</param>
-		/// <param name="ru">Options to apply on the value</param>
+		/// <param name="price">Value that should be rounded</param>
+		/// <param name="rule">Options to apply on the value</param>
 		/// <returns>Rounded value</returns>
-		private decimal RoundPrice(decimal a, rrPriceRoundingRule ru)
+		private decimal RoundPrice(decimal price, rrPriceRoundingRule rule)
 		{
 			decimal ending, t;
 			//	Do 'pooling' round-up or down using multiple of input
-			if (ru.DoMultiple && ru.MultipleOf != 0m)
+			if (rule.DoMultiple && rule.MultipleOf != 0m)
 			{
-				t = (decimal)Math.Pow(10, this._dp);
-				a *= t / ru.MultipleOf;
+				t = (decimal)Math.Pow(10, this._decimalPlaces);
+				price *= t / rule.MultipleOf;
 				//	
-				switch (this._mu)
+				switch (this._method)
 				{
 					case rrPriceRoundingMethod.Up:
-						a = Math.Ceiling(a);
+						price = Math.Ceiling(price);
 						break;
 					case rrPriceRoundingMethod.Down:
-						a = Math.Floor(a);
+						price = Math.Floor(price);
 						break;
 					case rrPriceRoundingMethod.Nearest:
 					default:
-						a = Math.Round(a);
+						price = Math.Round(price);
 						break;
 				}
 				//
-				a *= ru.MultipleOf / t;
+				price *= rule.MultipleOf / t;
 			}
 			//	Do price ending
-			if (ru.DoEndPrice)
+			if (rule.DoEndPrice)
 			{
-				ending = ru.EndPriceWith;
+				ending = rule.EndPriceWith;
 				t = 1;
 				for (; ; t *= 10m)
 				{
 					if (ending < 1m) break;
 					ending /= 10m;
 				}
-				a = (a - ru.EndPriceWith) / t;
-				switch (this._mu)
+				price = (price - rule.EndPriceWith) / t;
+				switch (this._method)
 				{
 					case rrPriceRoundingMethod.Up:
-						a = Math.Ceiling(a);
+						price = Math.Ceiling(price);
 						break;
 					case rrPriceRoundingMethod.Down:
-						a = Math.Floor(a);
+						price = Math.Floor(price);
 						break;
 					case rrPriceRoundingMethod.Nearest:
 					default:
-						a = Math.Round(a);
+						price = Math.Round(price);
 						break;
 				}
-				a = a * t + ru.EndPriceWith;
+				price = price * t + rule.EndPriceWith;
 			}
 			//	round using base precision at the end
-			return Math.Round(a, this._dp);
+			return Math.Round(price, this._decimalPlaces);
 		}
 	}
 	/// <summary>Store for price rounding structure</summary>

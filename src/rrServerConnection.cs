@@ -11,25 +11,25 @@ namespace MELDADEX.APP.Common
 	{
 		#region - - - - Connection - - - -
 		/// <summary>Connection host</summary>
-		private string ht;
+		private string _host;
 		/// <summary>Connection port</summary>
-		private int pt;
+		private int _port;
 		/// <summary>Transport</summary>
-		private EndpointTransportEnum tp;
+		private EndpointTransportEnum _transport;
 		/// <summary>Service principal name(RM only) or partner server edndpoint name (RMS and RML)</summary>
-		private string mp_spn;
+		private string _spn;
 		/// <summary>User's credential/account information</summary>
-		private NetworkCredential at;
+		private NetworkCredential _credential;
 		/// <summary>Server hostname</summary>
-		public string Host { get { return ht; } set { ht = value; } }
+		public string Host { get { return _host; } set { _host = value; } }
 		/// <summary>Server port</summary>
-		public int Port { get { return pt; } set { pt = value; } }
+		public int Port { get { return _port; } set { _port = value; } }
 		/// <summary>Communication point</summary>
-		public EndpointTransportEnum Transport { get { return tp; } set { tp = value; } }
+		public EndpointTransportEnum Transport { get { return _transport; } set { _transport = value; } }
 		/// <summary>Service principal name for SOAP and WSDual bindings</summary>
-		public string SPN { get { return mp_spn; } set { mp_spn = value; } }
+		public string SPN { get { return _spn; } set { _spn = value; } }
 		/// <summary>User's transport account when and if requested</summary>
-		public NetworkCredential Credential { get { return at; } set { at = value; } }
+		public NetworkCredential Credential { get { return _credential; } set { _credential = value; } }
 		#endregion
 
 		/// <summary>Default constructor</summary>
@@ -58,7 +58,7 @@ namespace MELDADEX.APP.Common
 					if (!String.IsNullOrEmpty(rr.Credential))
 					{
 						this.Credential = new NetworkCredential();
-						string txt = MELDADEX.APP.Core.Cryptographer.Decrypt(rr.Credential, S);
+						string txt = MELDADEX.APP.Core.Cryptographer.Decrypt(rr.Credential, CryptKey);
 						if (!String.IsNullOrEmpty(txt))
 						{
 							string[] ss = txt.Split(new char[] { ';' });
@@ -87,14 +87,14 @@ namespace MELDADEX.APP.Common
 			if (this.Credential != null)
 			{
 				string txt = String.Format("{0};{1};{2}", this.Credential.UserName, this.Credential.Password, this.Credential.Domain);
-				rr.Credential = MELDADEX.APP.Core.Cryptographer.Encrypt(txt, S);
+				rr.Credential = MELDADEX.APP.Core.Cryptographer.Encrypt(txt, CryptKey);
 			}
 
 			return ObjectEncoder.ToString(rr);
 		}
 
 		/// <summary>Encryption key derived from the type's GUID</summary>
-		private string S { get { return this.GetType().GUID.ToString("N").Substring(7); } }
+		private string CryptKey { get { return this.GetType().GUID.ToString("N").Substring(7); } }
 	}
 	/// <summary>Object encoding class</summary>
 	[XmlRoot("Connection")]
