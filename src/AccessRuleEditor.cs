@@ -69,7 +69,7 @@ namespace MELDADEX.APP.Common
 
         // For example, "A.B.C" gives owner "A.B" and local key "C". With no '.', pid stays null
         // and the owner is the root.
-        int index = did.LastIndexOf('.');
+        int index = did.LastIndexOf(AccessTokenHelper.Separator);
         if (index >= 0)
         {
           pid = did.Substring(0, index);

@@ -22,7 +22,7 @@ namespace MELDADEX.APP.Common
       _editor = editor;
       _origin = origin;
       _complete = false;
-      _flag = false;
+      _refreshTree = false;
     }
 
     #endregion
@@ -53,10 +53,10 @@ namespace MELDADEX.APP.Common
       if (r == null)
         return;
       _changes.Add(r);
-      // _flag is set at most once, and only by view-only changes from a different ParentRule. It is a
-      // plain prefix test, so "1.2" also matches "1.20".
-      if (viewOnlyChange && !_flag && r.ParentRule != null && _origin.ParentRule != null && r.ParentRule != _origin.ParentRule)
-        _flag = r.ParentRule.ID.StartsWith(_origin.ParentRule.ID);
+      // _refreshTree is set at most once, and only by view-only changes from a different
+      // ParentRule. It is a plain prefix test, so "1.2" also matches "1.20".
+      if (viewOnlyChange && !_refreshTree && r.ParentRule != null && _origin.ParentRule != null && r.ParentRule != _origin.ParentRule)
+        _refreshTree = r.ParentRule.ID.StartsWith(_origin.ParentRule.ID);
     }
 
     /// <summary>
@@ -69,7 +69,7 @@ namespace MELDADEX.APP.Common
       {
         // When flagged, the origin's ParentRule is refreshed as a tree and its own ParentRule is
         // refreshed. Otherwise only the origin's ParentRule is refreshed.
-        if (_flag)
+        if (_refreshTree)
         {
           o.RefreshTree(this);
           if (o.ParentRule != null)
@@ -96,7 +96,7 @@ namespace MELDADEX.APP.Common
     private AccessRuleEditor _editor;
     private rrAccessRuleEdit _origin;
     private bool _complete;
-    private bool _flag;
+    private bool _refreshTree;
 
     #endregion
   }

@@ -11,12 +11,12 @@ namespace MELDADEX.APP.Common
     {
         
         private List<string> _Token = null;
-        private char _Seperator = '\0';
+        private char _Separator = '\0';
 
         public AccessTokenBuilder(char separator)
         {
             _Token = new List<string>();
-            _Seperator = separator;
+            _Separator = separator;
         }
 
         public AccessTokenBuilder(char separator, string token): this(separator)
@@ -43,7 +43,7 @@ namespace MELDADEX.APP.Common
             {
                 if (!string.IsNullOrEmpty(token))
                 {
-                    if (r.Length > 0) r.Append(_Seperator);
+                    if (r.Length > 0) r.Append(_Separator);
                     r.Append(token);
                 }
             }

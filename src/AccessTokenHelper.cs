@@ -17,21 +17,21 @@ namespace MELDADEX.APP.Common
         /// </summary>
         public static string Create(params object[] tokens)
         {
-            var R = string.Empty;
+            var format = string.Empty;
 
             for (var i = 0; i < tokens.Length; i++)
             {
-                if (string.IsNullOrEmpty(R))
+                if (string.IsNullOrEmpty(format))
                 {
-                    R = "{" + i + "}";
+                    format = "{" + i + "}";
 
                     continue;
                 }
 
-                R = R + Separator + "{" + i + "}";
+                format = format + Separator + "{" + i + "}";
             }
 
-            return string.Format(R, tokens);
+            return string.Format(format, tokens);
         }
 
 

@@ -27,11 +27,11 @@ namespace MELDADEX.APP.Common
 
         public Int32 CompareTo(Object obj)
         {
-            var @this = obj as rrCustomFieldXml;
-            if (@this == null)
+            var other = obj as rrCustomFieldXml;
+            if (other == null)
                 return 1;
 
-            return string.Compare(this.Name, @this.Name);
+            return string.Compare(this.Name, other.Name);
         }
     } //end rrCustomFieldXml
 

@@ -26,11 +26,11 @@ namespace MELDADEX.APP.Common
 
         public Int32 CompareTo(Object obj)
         {
-            var @this = obj as rrCustomTextXml;
-            if (@this == null)
+            var other = obj as rrCustomTextXml;
+            if (other == null)
                 return 1;
 
-            return string.Compare(this.Key, @this.Key);
+            return string.Compare(this.Key, other.Key);
         }
     } //end rrCustomTextXml
 

@@ -28,12 +28,12 @@ namespace MELDADEX.APP.Common
 
         public Int32 CompareTo(Object obj)
         {
-            var @this = obj as rrPrinterSettingsXml;
-            if (@this == null)
+            var other = obj as rrPrinterSettingsXml;
+            if (other == null)
                 return 1;
 
             // string.Compare is culture-sensitive, and a null Name sorts first.
-            return string.Compare(this.Name, @this.Name);
+            return string.Compare(this.Name, other.Name);
         }
     } //end rrPrinterSettingsXml
 

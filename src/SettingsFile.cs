@@ -126,16 +126,16 @@ namespace MELDADEX.APP.Common
             get { return m_settings; }
         }
 
-        private void Abort(string a)
+        private void Abort(string paramName)
         {
-            throw new ArgumentNullException(a, ErrNullPrm);
+            throw new ArgumentNullException(paramName, ErrNullPrm);
         }
 
-        private void Abort(XmlException a)
+        private void Abort(XmlException e)
         {
             // Carries the line and position of the parse error and keeps the XmlException as the
             // inner exception.
-            throw new SettingsFormatException(ErrLoadFile + m_sFilename, a.LineNumber, a.LinePosition, a);
+            throw new SettingsFormatException(ErrLoadFile + m_sFilename, e.LineNumber, e.LinePosition, e);
         }
 
         private void OnModified(object sender, XmlNodeChangedEventArgs args)

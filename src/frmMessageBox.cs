@@ -125,12 +125,12 @@ namespace MELDADEX.APP.Common {
     }
 
     private void AddButton(string text,DialogResult result) {
-      Button cmdOK = new Button();
-      cmdOK.Text = text;
-      cmdOK.Tag=result;
-      cmdOK.Location = new System.Drawing.Point(20,20);
-      cmdOK.Click+=new System.EventHandler(cmdButton_Click);
-      this.flowLayoutPanelButtons.Controls.Add(cmdOK);
+      Button button = new Button();
+      button.Text = text;
+      button.Tag=result;
+      button.Location = new System.Drawing.Point(20,20);
+      button.Click+=new System.EventHandler(cmdButton_Click);
+      this.flowLayoutPanelButtons.Controls.Add(button);
     }
 
     #endregion

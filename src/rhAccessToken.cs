@@ -1,12 +1,12 @@
 namespace MELDADEX.APP.Common {
   using MELDADEX.APP.Resources;
   /// <summary>
-  /// Access-right labels are read from the app text resources under keys prefixed with atf, so View
-  /// reads the key "ATN_View".
+  /// Access-right labels are read from the app text resources under keys prefixed with Prefix, so
+  /// View reads the key "ATN_View".
   /// </summary>
   public static class rhAccessToken {
-    const string atf=@"ATN_";
-    static string Text(string key) => ResAppText.Text(atf+key);
+    const string Prefix=@"ATN_";
+    static string Text(string key) => ResAppText.Text(Prefix+key);
     public static string View   => Text(@"View");
     public static string Edit   => Text(@"Edit");
     public static string Modify => Text(@"Modify");

@@ -36,13 +36,13 @@ namespace MELDADEX.APP.Common
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private SortedList<string, rrAccessRuleEdit> _Children = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private List<rrAccessRuleEdit> _Parents = null;
+        private List<rrAccessRuleEdit> _Linked = null;
 
 
         internal rrAccessRuleEdit ParentRule { get { return _Parent; } private set { _Parent = value; } }
         internal rrAccessRuleEdit RootRule { get { return _Root; } private set { _Root = value; } }
         internal SortedList<string, rrAccessRuleEdit> ChildRules { get { return _Children; } private set { _Children = value; } }
-        internal List<rrAccessRuleEdit> LinkedRules { get { return _Parents; } private set { _Parents = value; } }
+        internal List<rrAccessRuleEdit> LinkedRules { get { return _Linked; } private set { _Linked = value; } }
 
         internal rrAccessRuleEdit(string id, string name, int level, bool onlyFullAccessOrNoAccess = false, bool onlyViewOnly = false)
         {
@@ -71,7 +71,7 @@ namespace MELDADEX.APP.Common
         public bool OnlyViewOnly { get { return _OnlyViewOnly; } set { _OnlyViewOnly = value; } }
 
         /// <summary>
-        /// Live view of the children, ordered by lower-cased ID key. It is null rather than empty
+        /// Live view of the children, ordered by their own keys. It is null rather than empty
         /// for a leaf.
         /// </summary>
         public IList<rrAccessRuleEdit> Children
@@ -80,13 +80,13 @@ namespace MELDADEX.APP.Common
         }
 
         /// <summary>
-        /// A second child with the same lower-cased ID replaces the first in ChildRules.
+        /// A second child with the same key replaces the first in ChildRules.
         /// </summary>
-        internal rrAccessRuleEdit Add(string id, string name, rrAccessRuleEdit rootParent, string idLower, bool onlyFullAccessOrNoAccess = false, bool onlyViewOnly = false)
+        internal rrAccessRuleEdit Add(string id, string name, rrAccessRuleEdit rootParent, string key, bool onlyFullAccessOrNoAccess = false, bool onlyViewOnly = false)
         {
             if (string.IsNullOrEmpty(id)) throw new ArgumentNullException("id");
 
-            var split = id.Split('.');
+            var split = id.Split(AccessTokenHelper.Separator);
 
             // Level counts the dot segments, so "50.2.1" gets level 3.
             var item = new rrAccessRuleEdit(id, name, split.Length, onlyFullAccessOrNoAccess, onlyViewOnly);
@@ -94,7 +94,7 @@ namespace MELDADEX.APP.Common
             item.ParentRule = this;
 
             if (ChildRules == null) ChildRules = new SortedList<string,rrAccessRuleEdit>();
-            ChildRules[idLower] = item;
+            ChildRules[key] = item;
 
             
             // Links an item that sits under rootParent's parent but outside rootParent's own ID
@@ -189,7 +189,7 @@ namespace MELDADEX.APP.Common
 
                     else
                     {
-                        if (LinkedRules != null) foreach (var parent in LinkedRules) parent.SetValue(change, false, true);
+                        if (LinkedRules != null) foreach (var linked in LinkedRules) linked.SetValue(change, false, true);
                     }
                 }
 
@@ -224,7 +224,7 @@ namespace MELDADEX.APP.Common
 
             else
             {
-                if (LinkedRules != null) foreach (var parent in LinkedRules) parent.SetValue(change, false, true);
+                if (LinkedRules != null) foreach (var linked in LinkedRules) linked.SetValue(change, false, true);
             }
 
             if (ChildRules != null)
@@ -253,7 +253,7 @@ namespace MELDADEX.APP.Common
 
             else
             {
-                if (LinkedRules != null) foreach (var parent in LinkedRules) parent.SetValue(change, false, true);
+                if (LinkedRules != null) foreach (var linked in LinkedRules) linked.SetValue(change, false, true);
             }
 
             if (ChildRules != null)
@@ -285,7 +285,7 @@ namespace MELDADEX.APP.Common
             {
                 foreach (var child in ChildRules.Values)
                 {
-                    if (id == child.ID || id.StartsWith(child.ID + "."))
+                    if (id == child.ID || id.StartsWith(child.ID + AccessTokenHelper.Separator))
                     {
                         var item = child._Find(id);
                         if (item != null) return item;
@@ -323,7 +323,7 @@ namespace MELDADEX.APP.Common
             // Admin fully off records the on-hand quantity privilege with ":0".
             if (ID.Equals(AccessTokenHelper.Admin) && !Value.Value && !ViewOnly.Value)
             {
-                list.Add(ManagerRights.ItemsPrivileges.ALLOW_TO_CHANGE_ITEM_ON_HAND_QUANTITY + ":" + "0");
+                list.Add(ManagerRights.ItemsPrivileges.ALLOW_TO_CHANGE_ITEM_ON_HAND_QUANTITY + ":0");
             }
             else if (ID.Equals(ManagerRights.ItemsPrivileges.KEY) && !Value.Value && !ViewOnly.Value)
             {
@@ -369,16 +369,13 @@ namespace MELDADEX.APP.Common
         {
             if (ChildRules == null) return;
 
-            var st1 = CalculateValue();
+            var calculated = CalculateValue();
 
-            var st2 = Value;
-
-            var changed = st1 != st2;
-            if (changed)
+            if (calculated != Value)
             {
                 if (change != null) change.Add(this, false);
 
-                Value = st1;
+                Value = calculated;
 
                 _Return = null;
             }
@@ -394,15 +391,14 @@ namespace MELDADEX.APP.Common
             // children.
             foreach (var child in ChildRules.Values) child.RefreshTree(change);
 
-            var st1 = CalculateValue();
+            var calculated = CalculateValue();
 
-            var st2 = Value;
-            if (st1 == st2) return;
+            if (calculated == Value) return;
 
             if (change != null) change.Add(this, false);
 
 
-            Value = st1;
+            Value = calculated;
 
             _Return = null;
         }

@@ -19,9 +19,9 @@ namespace MELDADEX.APP.Common.Helper
             if(obj == null)
                 return;
 
-            var properties = obj.GetType();
+            var type = obj.GetType();
 
-            foreach (var property in properties.GetProperties())
+            foreach (var property in type.GetProperties())
             {
                 try
                 {
