@@ -1079,7 +1079,7 @@ namespace MELDADEX.APP.Common
                 {
                     public static readonly string KEY = AccessTokenHelper.Create(Standard.KEY, 12); // ITEM
 
-                    public static readonly string INVOICES_TAB_CAPTION2 = AccessTokenHelper.Create(KEY, 10); //RPT_ITEM_LIST -- Item List
+                    public static readonly string RPT_ITEM_LIST = AccessTokenHelper.Create(KEY, 10); // Item List
                     public static readonly string RPT_PRICE_LIST = AccessTokenHelper.Create(KEY, 11);
                     public static readonly string RPT_QTY_LIST = AccessTokenHelper.Create(KEY, 12);
                     public static readonly string RPT_VALUE_LIST = AccessTokenHelper.Create(KEY, 13);
@@ -1100,7 +1100,7 @@ namespace MELDADEX.APP.Common
 
                         ret.Add(new rrAccessRule(KEY, NAME));
 
-                        ret.Add(new rrAccessRule(INVOICES_TAB_CAPTION2, AppResource.RPT_ITEM_LIST));
+                        ret.Add(new rrAccessRule(RPT_ITEM_LIST, AppResource.RPT_ITEM_LIST));
                         ret.Add(new rrAccessRule(RPT_PRICE_LIST, AppResource.RPT_PRICE_LIST));
                         ret.Add(new rrAccessRule(RPT_QTY_LIST, AppResource.RPT_QTY_LIST));
                         ret.Add(new rrAccessRule(RPT_VALUE_LIST, AppResource.RPT_VALUE_LIST));

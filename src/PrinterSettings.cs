@@ -102,7 +102,7 @@ namespace MELDADEX.APP.Common
         /// <summary>
         /// The live map. Edits through it do not set Updated.
         /// </summary>
-        public System.Collections.Generic.SortedDictionary<string, string> _ls1
+        public System.Collections.Generic.SortedDictionary<string, string> Captions
         {
             get { return this.m_Dat; }
         }

@@ -50,10 +50,7 @@ namespace MELDADEX.APP.Common
 
         // FIELD
         public const string PrinterName = "Name";
-        /// <summary>
-        /// Height holds the key "Caption", so Field.Caption looks up that entry through Height.
-        /// </summary>
-        public const string Height = "Caption";
+        public const string Caption = "Caption";
 
         public static class Field
         {
@@ -63,13 +60,13 @@ namespace MELDADEX.APP.Common
             }
             public static string Caption
             {
-                get { return rhSysPrinterSettings.FieldName(Height); }
+                get { return rhSysPrinterSettings.FieldName(rhSysPrinterSettings.Caption); }
             }
 
         }
 
         // CAPTION
-        public const string Width = "CaptionNeutral";
+        public const string CaptionNeutral = "CaptionNeutral";
 
         // INT
         public const int CustomintCustomer = 0;

@@ -10,7 +10,7 @@ namespace MELDADEX.APP.Common
 	{
 		/// <summary>field dictionary (name -> caption)</summary>
 		private SortedDictionary<String, String> mp = null;
-		public SortedDictionary<String, String> _ls1
+		public SortedDictionary<String, String> Captions
 		{
 			get { return mp; }
 		}

@@ -44,7 +44,7 @@ namespace MELDADEX.APP.Common.Tests
 
             var ids = ManagerRights.Build().Select(r => r.ID).ToList();
             Assert.Equal(ids.Count, ids.Distinct().Count());
-            Assert.Contains(ManagerRights.Reports.Standard.Items.INVOICES_TAB_CAPTION2, ids);
+            Assert.Contains(ManagerRights.Reports.Standard.Items.RPT_ITEM_LIST, ids);
             Assert.Contains(ManagerRights.Reports.InventoryAndPurchase.Configuration.MERCH_PURCHASERS, ids);
             Assert.Contains(ManagerRights.Reports.AccountsReceivable.AR_REPORT_ACC_LIST, ids);
             Assert.Contains(ManagerRights.Setup.PaymentProcessing.FUNCTIONALITY_PROFILE, ids);
