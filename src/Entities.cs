@@ -1,5 +1,5 @@
 namespace MELDADEX.APP.Common {
-  #region [ rhContactFormat ]
+  #region [ ContactFormat ]
   /// <summary>
   /// Contact Common Properties
   /// </summary>

@@ -156,7 +156,7 @@ namespace MELDADEX.APP.Common
                         if (o.AccessedDateTime.Add(this._keepalive.Value) < DateTime.Now) l.Add(o);
 
                     foreach (CacheObject o in l)
-                        _pool.Remove(o.StringValue);
+                        _pool.Remove(o.Key);
 
                     // update keepalivebase
                     this._keepalivebase = DateTime.Now;
@@ -182,7 +182,7 @@ namespace MELDADEX.APP.Common
                 int i = 0;
                 while (i < db_pool_sorted.Count && _pool.Count + addingValueOfSize > this._size)
                 {
-                    _pool.Remove(db_pool_sorted[i].StringValue);
+                    _pool.Remove(db_pool_sorted[i].Key);
                     i++;
                 }
             }
@@ -312,7 +312,7 @@ namespace MELDADEX.APP.Common
                 Refresh();
             }
 
-            public string StringValue
+            public string Key
             {
                 get { return _skey; }
             }

@@ -37,11 +37,11 @@ namespace MELDADEX.APP.Common
     public int CompareTo(object obj)
     {
       int res;
-      datCountryPhone cList = obj as datCountryPhone;
-      if (cList == null)
+      datCountryPhone other = obj as datCountryPhone;
+      if (other == null)
         res = 1;
       else
-        res = String.Compare(this.Name, cList.Name, true);
+        res = String.Compare(this.Name, other.Name, true);
       return res;
     }
 
